@@ -1,0 +1,101 @@
+using System.Collections.Generic;
+using TMPro;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace TorreVik {
+    public class PreguntaType1 : MonoBehaviour {
+        public GameController gameController;
+        public OrderTab orderTab;
+
+        public TextMeshProUGUI titlePreguntaTMP;
+        public TextMeshProUGUI textPregunta1TMP;
+        public List<Button> buttonOptions1;
+
+        public static HashSet<KeyValuePair<string, bool>> opciones;
+
+        public Sprite correctSpr;
+        public Sprite incorrectSpr;
+
+        #region GETTERS_Y_SETTERS
+        /// <summary>
+        /// Returns true as soon as any option label is exactly opaque white; otherwise it returns
+        /// false.
+        /// </summary>
+        public bool IsCorrectAnswer1() {
+            foreach (Button b in buttonOptions1) {
+                if (b.transform.GetChild(0).GetComponent<TextMeshProUGUI>().color == new Color32(255, 255, 255, 255)) {
+                    return true;
+                }
+            }
+            return false;
+        }
+        public TextMeshProUGUI GetTitleTMP() {
+            return titlePreguntaTMP;
+        }
+        public TextMeshProUGUI GetPreguntaTMP() {
+            return textPregunta1TMP;
+        }
+        public List<Button> GetAllButtonsOptions() {
+            return buttonOptions1;
+        }
+        #endregion
+
+        /// <summary> 0: Normal, 1: Error, 2: Feedback </summary>
+        public void LoadData( int _numOfQuestions ) {
+            textPregunta1TMP.text = Ejercicios.enunciadoType1;
+
+            // Pregunta es Opcion Correcta?
+            Color dispCorrect = new Color32(235, 245, 255, 255);
+            Color dispIncorrect = new Color32(82, 82, 82, 255);
+            Color dispCorrectFrame = new Color32(82, 200, 255, 255);
+            string aux1 = "";
+            foreach (KeyValuePair<string, bool> a in opciones) {
+                aux1 += a.Key;
+                aux1 += ", ";
+            }
+            Debug.Log("LIST USED 1: " + aux1);
+            // Counts the options so the buttons can be filled from the last one down. With 3
+            // options, the first option goes to button 2, then 1, then 0. More options than
+            // buttons throws.
+            int aux = 0;
+            Debug.LogError("ERA: " + textPregunta1TMP.text);
+            foreach (KeyValuePair<string, bool> a in opciones) {
+                Debug.LogError("ESTA: " + a.Key);
+                aux++;
+            }
+            foreach (KeyValuePair<string, bool> option in opciones) {
+                buttonOptions1[aux - 1].transform.GetChild(0).GetComponent<TextMeshProUGUI>().text = option.Key;
+                if (option.Value == true) {
+                    // Only a value of 2 shows the correct or incorrect icons. Any other value just
+                    // colours the text.
+                    if (_numOfQuestions == 2) {
+                        buttonOptions1[aux - 1].image.color = dispCorrect;
+                        buttonOptions1[aux - 1].transform.GetChild(1).transform.GetChild(0).GetComponent<Image>().sprite = correctSpr;
+                        buttonOptions1[aux - 1].transform.GetChild(1).transform.GetChild(1).gameObject.SetActive(true);
+                    }
+                    buttonOptions1[aux - 1].transform.GetChild(0).GetComponent<TextMeshProUGUI>().color = dispCorrectFrame;
+                }
+                else {
+                    // In feedback mode, an option whose text is exactly "SOLUCION: " is shown as
+                    // correct even though its flag is false.
+                    if (_numOfQuestions == 2 && option.Key == "SOLUCION: ") {
+                        buttonOptions1[aux - 1].image.color = dispCorrect;
+                        buttonOptions1[aux - 1].transform.GetChild(0).GetComponent<TextMeshProUGUI>().color = dispCorrectFrame;
+                        buttonOptions1[aux - 1].transform.GetChild(1).transform.GetChild(0).GetComponent<Image>().sprite = correctSpr;
+                        buttonOptions1[aux - 1].transform.GetChild(1).transform.GetChild(1).gameObject.SetActive(true);
+                    }
+                    else {
+                        buttonOptions1[aux - 1].image.color = dispIncorrect;
+                        buttonOptions1[aux - 1].transform.GetChild(0).GetComponent<TextMeshProUGUI>().color = Color.white;
+                        if (_numOfQuestions == 2) {
+                            buttonOptions1[aux - 1].transform.GetChild(1).transform.GetChild(0).GetComponent<Image>().sprite = incorrectSpr;
+                            buttonOptions1[aux - 1].transform.GetChild(1).transform.GetChild(1).gameObject.SetActive(true);
+                        }
+                    }
+                }
+                aux--;
+            }
+        }
+    }
+}

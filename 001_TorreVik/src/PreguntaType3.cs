@@ -1,0 +1,125 @@
+using System.Collections.Generic;
+using TMPro;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace TorreVik {
+    public class PreguntaType3 : MonoBehaviour {
+        /*
+         * ==============================
+         * ===== GAME ELEMENTS ==========
+         * ==============================
+         */
+        public TextMeshProUGUI titlePreguntaTMP;
+        public TextMeshProUGUI textPreguntaTMP;
+
+        public TextMeshProUGUI listaEncontradasTMP;
+        public TextMeshProUGUI numEncontradasTMP;
+
+        public TextMeshProUGUI listaErroneasTMP;
+        public TextMeshProUGUI palabraActualTMP;
+
+        public List<Button> buttonOptions;
+        public Button clearBtn;
+        public Button checkBtn;
+
+        #region GETTERS_Y_SETTERS
+        //Check if is correct
+        public List<string> GetCorrectAnswer() {
+            List<string> auxEnc = new List<string>();
+            foreach (var aux in Ejercicios.correctasType3) {
+                auxEnc.Add(aux);
+            }
+            return auxEnc;
+        }
+        // Get The selected answer on the ended of day
+        public List<string> GetSelectedAnswer() {
+            return null;
+        }
+        public bool IsCorrect() {
+            var aux = GetCorrectAnswer();
+            var auxSelec = GetSelectedAnswer();
+            // Always returns true, whatever the two lists hold.
+            return true;
+        }
+        // From parent
+        public TextMeshProUGUI GetTitleTMP() {
+            return titlePreguntaTMP;
+        }
+        // From parent
+        public TextMeshProUGUI GetPreguntaTMP() {
+            return textPreguntaTMP;
+        }
+        // From parent
+        public List<Button> GetButtonsOptions() {
+            return buttonOptions;
+        }
+        #endregion
+
+
+        public void LoadData() {
+            titlePreguntaTMP.text = Ejercicios.title;
+
+            // opcionesType3 must have at least as many entries as there are buttons.
+            for (int i = 0; i < buttonOptions.Count; i++) {
+                buttonOptions[i].transform.GetChild(0).GetComponent<TextMeshProUGUI>().text = Ejercicios.opcionesType3[i];
+            }
+        }
+
+        // Acciones sobre botones
+        public void AddOptionButtonAction( string option ) {
+            // No podemos poner una palabra si ya tenemos el check.
+            if (checkBtn.interactable == true) {
+                return;
+            }
+
+            string aux = palabraActualTMP.text;
+            // The cap is checked before appending, and one option can add several characters, so
+            // the text can still pass 10.
+            if (aux.Length >= 10) {
+                Debug.Log("Error no puede tener mas de 10 caracteres");
+                return;
+            }
+            palabraActualTMP.text += option;
+        }
+        public void CheckButonAction() {
+            string answer = palabraActualTMP.text;
+            // No hease check y Clean si esta mal escrita
+            if (answer.Contains(" ") || answer.Length!=10) {
+                return;
+            }
+
+            if (Ejercicios.correctasType3.Exists(x => x == answer)) {
+                // Si esta comprobado esta bien
+                OnCorrectAnswerChecked(answer);
+                return;
+            }
+
+            // Si no esta bien, podemos eliminar y escribir otra vez.
+            ClearText();
+        }
+        public void OnCorrectAnswerChecked( string answerChecked ) {
+            // Añadimos a la lista de encontradas
+            listaEncontradasTMP.text += answerChecked + ", ";
+            // Removing the word stops it from being counted twice. This changes the shared static
+            // list.
+            Ejercicios.correctasType3.Remove(answerChecked);
+            // Expects the text to start with "Encontradas: ". Substring(12) leaves " 2", which
+            // int.Parse accepts, so "Encontradas: 2" becomes 3. Any other prefix makes the parse
+            // throw.
+            numEncontradasTMP.text = "Encontradas: " + (int.Parse(numEncontradasTMP.text.Substring(12)) + 1);
+
+            // Si las hemos encontrado todas, acabamos el juego.
+            if (Ejercicios.correctasType3.Count <= 0) {
+                FindObjectOfType<EditorWindowControl>().FinishEjercicio();
+                return;
+            }
+
+            // Limpiamos la palabra actual
+            ClearText();
+        }
+        public void ClearText() {
+            palabraActualTMP.text = "";
+        }
+    }
+}
