@@ -7,12 +7,8 @@ namespace TorreVik
     /// Tick or cross shown over a ticket when it is judged. The same object is reused: it is moved
     /// onto each ticket and hidden again after 1.5 seconds.
     /// </summary>
-    public class CheckTicketAnim : MonoBehaviour
+    public partial class CheckTicketAnim : MonoBehaviour
     {
-        public Sprite correctSpr;
-        public Sprite incorrectSpr;
-
-
         public void StartAnim(Transform ticketLocation,bool isCorrect)
         {
             this.gameObject.SetActive(true);

@@ -2,8 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 namespace TorreVik {
-    public class ConfigLoader : MonoBehaviour {
-        public static int levelLoaded;
+    public partial class ConfigLoader : MonoBehaviour {
         /// <summary>
         /// The level's recipes are copied into a new list, so using up recipesToDo leaves the level
         /// list untouched. A level outside 1 to 9 leaves recipesToDo empty, and a null level list

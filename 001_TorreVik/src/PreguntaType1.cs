@@ -50,7 +50,7 @@ namespace TorreVik {
             Color dispIncorrect = new Color32(82, 82, 82, 255);
             Color dispCorrectFrame = new Color32(82, 200, 255, 255);
             string aux1 = "";
-            foreach (KeyValuePair<string, bool> a in opciones) {
+            foreach (KeyValuePair<string, bool> a in Ejercicios.opcionesType1) {
                 aux1 += a.Key;
                 aux1 += ", ";
             }
@@ -60,11 +60,11 @@ namespace TorreVik {
             // buttons throws.
             int aux = 0;
             Debug.LogError("ERA: " + textPregunta1TMP.text);
-            foreach (KeyValuePair<string, bool> a in opciones) {
+            foreach (KeyValuePair<string, bool> a in Ejercicios.opcionesType1) {
                 Debug.LogError("ESTA: " + a.Key);
                 aux++;
             }
-            foreach (KeyValuePair<string, bool> option in opciones) {
+            foreach (KeyValuePair<string, bool> option in Ejercicios.opcionesType1) {
                 buttonOptions1[aux - 1].transform.GetChild(0).GetComponent<TextMeshProUGUI>().text = option.Key;
                 if (option.Value == true) {
                     // Only a value of 2 shows the correct or incorrect icons. Any other value just

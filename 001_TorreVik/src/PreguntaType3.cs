@@ -34,13 +34,14 @@ namespace TorreVik {
         }
         // Get The selected answer on the ended of day
         public List<string> GetSelectedAnswer() {
-            return null;
+            return new List<string>(listaEncontradasTMP.text.Split(", ", System.StringSplitOptions.RemoveEmptyEntries));
         }
         public bool IsCorrect() {
             var aux = GetCorrectAnswer();
             var auxSelec = GetSelectedAnswer();
-            // Always returns true, whatever the two lists hold.
-            return true;
+            // Words found leave correctasType3, so the answer is right once every word still to
+            // find is among those found.
+            return aux.TrueForAll(palabra => auxSelec.Contains(palabra));
         }
         // From parent
         public TextMeshProUGUI GetTitleTMP() {
@@ -63,7 +64,11 @@ namespace TorreVik {
             // opcionesType3 must have at least as many entries as there are buttons.
             for (int i = 0; i < buttonOptions.Count; i++) {
                 buttonOptions[i].transform.GetChild(0).GetComponent<TextMeshProUGUI>().text = Ejercicios.opcionesType3[i];
+                string option = Ejercicios.opcionesType3[i];
+                buttonOptions[i].onClick.RemoveAllListeners();
+                buttonOptions[i].onClick.AddListener(() => AddOptionButtonAction(option));
             }
+            ClearText();
         }
 
         // Acciones sobre botones
@@ -81,6 +86,8 @@ namespace TorreVik {
                 return;
             }
             palabraActualTMP.text += option;
+            // A word of 10 letters can be checked.
+            checkBtn.interactable = palabraActualTMP.text.Length >= 10;
         }
         public void CheckButonAction() {
             string answer = palabraActualTMP.text;
@@ -120,6 +127,7 @@ namespace TorreVik {
         }
         public void ClearText() {
             palabraActualTMP.text = "";
+            checkBtn.interactable = false;
         }
     }
 }

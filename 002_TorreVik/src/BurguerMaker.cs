@@ -7,6 +7,8 @@ namespace TorreVik
     /// <summary>
     /// Central hub for the kitchen. At Start it hands itself to the dishes, cutting tables, washer,
     /// clean-dish post and order tab so they can call back here.
+    /// Central scene hub. Dishes, boards, stoves, washer, clean-dish post, trash and order tab are
+    /// assigned here so the other scripts can reach one another through it.
     /// </summary>
     public class BurguerMaker : MonoBehaviour
     {
@@ -22,6 +24,10 @@ namespace TorreVik
         public TrashCube trashCube;
         public OrderTab orderTab;
 
+        /// <summary>
+        /// Objects being dragged are reparented under this transform and go back to their saved
+        /// real parent when dropped.
+        /// </summary>
         public Transform dragginParent;
 
 
@@ -51,7 +57,12 @@ namespace TorreVik
 
         // BUTTONS METHODS
 
+        /// <summary>
+        /// The post says which ingredient type to spawn. Its remaining stock is kept by the order
+        /// tab.
+        /// </summary>
         public void MakeNewMeal(MealPost _mealPost){
+            //se instancia el producto de la lista segn el ID clickado, se establece su prosicon y parent randbomizado
 
             // Spawns a fresh ingredient for a meal post. Each type gets its own scale: cheese,
             // lettuce and onion 6, bread and tomato 4, patty 3. Any other type falls back to
@@ -115,29 +126,43 @@ namespace TorreVik
         }
 
         public void GetDishToWasher(){
+            // se obtiene el primer dish disponible para ser lavado 
             // Each call sends exactly one dirty dish to the washer.
             washer.IncDirtyDishes(1);
         }
 
+        /// <summary>
+        /// numOfDishes is how many dishes the clean post should be able to rebuild.
+        /// </summary>
         public void GetDishToCleanPost(int numOfDishes){
+            // Se le pasa al DishesCleanPost la referencia de uno de los Dishes que estn en uso para que pueda volver a generar el que se reutiliza
             dishesCleanPost.IncCleanDishes(numOfDishes);
         }
 
         // ORDER TAB METHODS
+        /// <summary>
+        /// The meal type decides which counter is increased.
+        /// </summary>
         public void IncrementMealRemoved(MealStatus.TypeMeal typeMeal){
+            // Se incrementa el valor correspondiente en el script ScoreController
             // The order tab animation plays first, then one unit of that type is counted as
             // removed.
             orderTab.TextAnimationIncMeal(typeMeal);
             orderTab.UpdateRemainingMeal(typeMeal, 1);
         }
 
+        /// <summary>
+        /// Meals take the trash cube from here rather than holding their own scene reference.
+        /// </summary>
         public TrashCube GetTrashCube(){
+            // Devuelve una referencia al trash cube para que la usen los MealStatus
             return trashCube;
         }
 
         // BURGUER ENDED
 
         public GameObject GetABurguerEnded(List<MealStatus> _mealList){
+            // Mira en la lista de burguers entregables si existe una receta igual
 
 
             // The finished burger is built from the dish's whole stack and is given this maker so
@@ -152,6 +177,7 @@ namespace TorreVik
         // SHINE
 
         public void ShineAvailabeDishes(){
+            // Comprueba los dishes que hay con el componente HasDishClean y les pone el shineFX encendido, por el contrario, los que no tienen, lo apaga
             // Dishes already holding a clean plate ignore this, as Dish.EnableShineFX returns
             // early.
             foreach (Dish dish in dishes){
@@ -160,6 +186,7 @@ namespace TorreVik
         }
 
         public void DisableShineDishes(){
+            // Pone a false en todos los DishesClean que estn con el FX, el FX encendido
             foreach (Dish dish in dishes){
                 dish.DisableShineFX();
             }

@@ -9,6 +9,8 @@ namespace TorreVik
     /// A plate slot. It needs a clean plate (DishClean) before it accepts food, shows up to one
     /// bread, one patty and three extra ingredients, and rebuilds the finished burger every time
     /// food is added.
+    /// One plate slot where ingredients are stacked into a burger. listMealOnDish keeps them in the
+    /// order they were added, and a recipe match depends on that order.
     /// </summary>
     public class Dish : MonoBehaviour
     {
@@ -47,32 +49,42 @@ namespace TorreVik
 
         public void EnableShineFX()
         {
+            // Offset position, con un random un poco mayor a 1 o menor a -1 y aplica scale morph, sonido amarillo descripcion en arcivo quedar
             if (HasDishClean()) return;
             shineFX.SetActive(true);
         }
 
         public void DisableShineFX()
         {
+            // Publica FALSE en el shine FX
             shineFX.SetActive(false);
         }
 
         public void PutDish(DishClean _dishClean){
+            // Coloca el dishclean en la poscicon
             dishClean = _dishClean;
         }
 
         public void RemoveDishClean(){
+            // Elimina el DishClean
             dishClean = null;
         }
 
         public bool HasDishClean(){
+            // Si DishClean existe, devuelve true
             return dishClean != null;
         }
 
         public void SetBurguerMaker(BurguerMaker maker){
+            // El burguer maker
             burguerMaker = maker;
         }
 
+        /// <summary>
+        /// The list is never checked for duplicates, so adding the same meal twice stores it twice.
+        /// </summary>
         public void AddMeal(MealStatus _meal){
+            // En caso de esto mismo, se podr animar en el futuro comprueba con recipe lo que hay 
             puffFX.SetActive(true);
             // A trash meal is listed four times here and once more below, five entries for one
             // object.
@@ -137,8 +149,11 @@ namespace TorreVik
         /// <summary>
         /// Destroys every stacked meal and the clean plate, sends one dish to the washer and
         /// empties the slot. dishClean must be set when this runs.
+        /// Call this when a burger leaves the plate, or the old ingredients will count towards the
+        /// next recipe check.
         /// </summary>
         public void ResetListMealOnDish(){
+            // Hace un clear a la lista
             foreach (MealStatus meal in listMealOnDish){
                 Destroy(meal.gameObject);
             }
@@ -158,6 +173,7 @@ namespace TorreVik
         }
 
         public void EndBurguerAndExit(){
+            // Se oculta el plato del dish y se llama a Exit del dishComponent, que en el SO pondr al plato el disableFX de shuner
 
             // The previous finished burger is destroyed before a new one is built from the whole
             // list, so only one exists per dish.
@@ -190,6 +206,7 @@ namespace TorreVik
         /// moves onto this dish.
         /// </summary>
         public void ActiveDish(DishClean _dishClean){
+            // Pone al DishClean ActivePlate a True
             PutDish(_dishClean);
             image.enabled = true;
             image.sprite = _dishClean.GetSpriteDishClean();
@@ -198,6 +215,7 @@ namespace TorreVik
         }
 
         public void ActiveShadow(bool active){
+            // Sombrea el plato segn la boolean active
             this.shadowSpr.enabled = active;
         }
 

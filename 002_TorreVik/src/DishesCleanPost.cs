@@ -4,6 +4,10 @@ using DG.Tweening;
 
 namespace TorreVik
 {
+    /// <summary>
+    /// Basket of clean plates. The sprites list holds the images the instantiate step can give each
+    /// new plate.
+    /// </summary>
     public class DishesCleanPost : MonoBehaviour
     {
 
@@ -15,7 +19,7 @@ namespace TorreVik
         /// </summary>
         private int numOfCleanDishes = 4;
 
-        public List<Sprite> sprites;
+        public List<Sprite> sprites; // Son los sprites que se disponen a utilizar en el instantiate controller post
         public SpriteRenderer image;
 
         // Start is called before the first frame update
@@ -24,16 +28,23 @@ namespace TorreVik
 
         }
 
+        /// <summary>
+        /// Lays out one position per available clean plate, so call this again whenever the count
+        /// changes.
+        /// </summary>
         public void SetMaxCleanDishes(int _numOfCleanDishes){
+            // Se hace un foreach del numero de platos disponibles para inicializar las posiciones del cubio
             numOfCleanDishes = _numOfCleanDishes;
             UpdateImage();
         }
 
         public void SetBurguerMaker(BurguerMaker bm){
+            // Se establece el burguer maker si hay cambio
             burguerMaker = bm;
         }
 
         public void MakeNewDish(){
+            // Genera un nuevo plato en el mismo post, en caso de ser necesario
             // No plate spawns when the stack is empty.
             if(numOfCleanDishes <= 0) return;
 
@@ -50,10 +61,15 @@ namespace TorreVik
         }
 
         public void DisableShineFXDishes(){
+            // Para al llamarlo un bool del shineFX
             burguerMaker.DisableShineDishes();
         }
 
+        /// <summary>
+        /// increment is added to the plates held in the basket.
+        /// </summary>
         public void IncCleanDishes(int increment){
+            // Incrementa el numero de dishes que tiene la cesta
             numOfCleanDishes += increment;
             UpdateImage();
         }
@@ -65,6 +81,7 @@ namespace TorreVik
         }
 
         public void PutDishOnPosition(GameObject _dishClean){
+            // Coloca a una posicion el dish clean correspondiente
             Vector3 mousePos = Input.mousePosition;
             mousePos.z = Camera.main.nearClipPlane + 1f; // Ajuste de profundidad si es necesario
 

@@ -7,7 +7,7 @@ namespace TorreVik
     /// Drag behaviour for ingredients; on release it decides where the ingredient goes from what it
     /// is touching.
     /// </summary>
-    public class DragControl : MonoBehaviour,
+    public partial class DragControl : MonoBehaviour,
         IPointerUpHandler,
         IPointerDownHandler,
         IDragHandler,
@@ -21,11 +21,6 @@ namespace TorreVik
 
         private Vector3 mousePos;
         private bool isDragging = false;
-
-        public void OnPointerUp(PointerEventData eventData)
-        {
-            OnPointerUpAction();
-        }
 
         public void OnPointerUpAction()
         {
@@ -173,11 +168,6 @@ namespace TorreVik
                     {
                     }
                 }
-        }
-
-        public void OnEndDrag(PointerEventData eventData)
-        {
-            OnEndDragAction();
         }
 
         public void OnEndDragAction()

@@ -10,6 +10,8 @@ namespace TorreVik
     /// A grill that cooks one meal at a time. From 0 to 20 s it is raw, 20 to 23 s cooked (green),
     /// 23 to 30 s it shows a warning pulse, and at 30 s it is burnt (red). Removing the meal stops
     /// the timer.
+    /// A stove slot. occuped says a meal sits on it, and cooking says the timed sprite sequence is
+    /// still running.
     /// </summary>
     public class Fire : MonoBehaviour
     {
@@ -55,19 +57,23 @@ namespace TorreVik
         }
 
         public void SetOccuped(bool _occuped){
+            // Establece la boolean de occuped
             occuped = _occuped;
         }
 
         public bool IsOccuped(){
+            // Devuele saber si est ocupado
             return occuped;
         }
 
         public void SetCooking( bool _cooking){
+            // pone la boolean de cooking
             cooking = _cooking;
         }
 
         public void StartCooking()
         {
+            // Hace una corrutina que va cambiando de estado entre medio rato de los cooking
             // Needs a meal taken from the trigger and a grill that is free.
             if(mealCooking == null) return;
             if(occuped) return;
@@ -151,6 +157,7 @@ namespace TorreVik
             thrashFXUsed = false;
         }
 
+        // Analiza un index en concreto de la lista de sprites
         /// <summary>
         /// With wasCooking, the index of the current sprite is reused, and a sprite not in the list
         /// gives -1, which becomes 0. Any index out of range is clamped to the list ends.
@@ -170,7 +177,12 @@ namespace TorreVik
             imageSpr.sprite = spriteListCooking[_index];
         }
 
+        /// <summary>
+        /// Copies the entries into a new list, so later changes to the caller's list do not affect
+        /// this stove.
+        /// </summary>
         public void SetSprites(Sprite _empty, List<Sprite> _cookingList){
+            // Inicializar los sprites para cuando est el melaCooking en ella.
             spriteEmptyFire = _empty;
             spriteListCooking = new List<Sprite>(_cookingList);
 
@@ -178,6 +190,7 @@ namespace TorreVik
         }
 
         public void DisableFireOnGame(){
+            // Desactiva el componente de fire en la pantalla
             gameObject.SetActive(false);
         }
 

@@ -13,12 +13,14 @@ namespace TorreVik
     /// the *ToAdd counters and are only turned into stock and charged to the wallet in
     /// CloseOrderTab.
     /// </summary>
-    public class OrderTab : MonoBehaviour
+    public partial class OrderTab : MonoBehaviour
     {
 
         /// <summary>
         /// Price in coins of one pack of each ingredient. These values are checked against the
         /// wallet and added to coinsToSpend on every click.
+        /// Costs and pack sizes are paired by ingredient. For example, bread costs 1 and gives 4
+        /// units, and burger costs 2 and gives 2 units.
         /// </summary>
         public const int BREAD_COST       = 1;
         public const int BURGUER_COST     = 2;
@@ -42,11 +44,13 @@ namespace TorreVik
         /// Static, so every instance shares this list and it lasts between openings. Add appends on
         /// every click, so a type can appear more than once. Remove drops only the first match.
         /// </summary>
+        // Types to order
         public static List<MealStatus.TypeMeal> typesToOrder = new List<MealStatus.TypeMeal>();
         private GameController gameController;
         BurguerMaker burguerMaker;
-        public Wallet wallet;
+        public Wallet wallet; //Wallet(CanvasGroup) que pertenece a OrderTab
         
+        // RemainingFood numbers
         public TextMeshProUGUI remainBreadTMP;
         public TextMeshProUGUI remainBurguerTMP;
         public TextMeshProUGUI remainTomatoTMP;
@@ -68,6 +72,7 @@ namespace TorreVik
         private int letuceToAdd;
         private int onionToAdd;
 
+        // Numbers of meals to add
         public TextMeshProUGUI breadToAddTMP;
         public TextMeshProUGUI burguerToAddTMP;
         public TextMeshProUGUI tomatoToAddTMP;
@@ -75,7 +80,9 @@ namespace TorreVik
         public TextMeshProUGUI letuceToAddTMP;
         public TextMeshProUGUI onionToAddTMP;
 
+        // Meals to order 
         public List<Button> mealsToOrderBtn;
+        // Meals cost
         public TextMeshProUGUI breadCostTMP;
         public TextMeshProUGUI burguerCostTMP;
         public TextMeshProUGUI tomatoCostTMP;
@@ -83,6 +90,7 @@ namespace TorreVik
         public TextMeshProUGUI letuceCostTMP;
         public TextMeshProUGUI onionCostTMP;
 
+        // coinToSpend
         public SpriteRenderer coinToSpendSpr;
         Vector3 iniPosCoinSpend;
 
@@ -96,6 +104,7 @@ namespace TorreVik
 
         public TextMeshProUGUI coinsToSpendTMP;
         
+        // AnimOnClick
         public SpriteRenderer inc1Bread;
         public SpriteRenderer inc1Burguer;
         public SpriteRenderer inc1Tomato;
@@ -142,6 +151,7 @@ namespace TorreVik
         /// </summary>
         public void SetTypesToOrder(List<MealStatus.TypeMeal> types)
         {
+            // Establece los tipos
             foreach (var btn in mealsToOrderBtn)
             {
                 if (types.Contains(btn.GetComponent<MealOrderButton>().typeMeal))
@@ -164,6 +174,7 @@ namespace TorreVik
         /// </summary>
         public void ResetValues()
         {
+            // resetear los valores
             remainingBread = 0;
             remainingBurguer = 0;
             remainingTomato = 0;
@@ -246,11 +257,13 @@ namespace TorreVik
 
         public void SetGameController(GameController gc)
         {
+            // Se establece el controller
             gameController = gc;
         }
 
         public void SetBurguerMaker(BurguerMaker bm)
         {
+            // se establece el bm
             burguerMaker = bm;
         }
 
@@ -260,6 +273,7 @@ namespace TorreVik
         /// </summary>
         public bool CanGetMealByType(MealStatus.TypeMeal typeMeal)
         {
+            // Si hay pan en funcion del mealtype, true
             switch(typeMeal)
             {
                 case (MealStatus.TypeMeal.Bread):
@@ -286,6 +300,7 @@ namespace TorreVik
         /// </summary>
         public void TextAnimationIncMeal(MealStatus.TypeMeal _typeMeal)
         {
+            // Startea el anim de aumento de restantes
             SpriteRenderer sprToAnim;
             Debug.Log(string.Format("INC: {0}",_typeMeal.ToString()));
             Vector3 endScale;
@@ -338,6 +353,7 @@ namespace TorreVik
         /// </summary>
         public void TextAnimationGetMeal(MealStatus.TypeMeal _typeMeal)
         {
+            // Startea el anim de cuando se obtiene el meal
             SpriteRenderer sprToAnim;
             Vector3 endScale;
             switch(_typeMeal)
@@ -401,6 +417,7 @@ namespace TorreVik
         /// </summary>
         public void CloseOrderTab()
         {
+            // se cierra con el SetActive
             StartCoroutine(UpdateTMPCount(coinsToSpendTMP,coinsToSpend, 0));
             StartCoroutine(wallet.IncrementWalletCoins(-coinsToSpend, false));
             coinsToSpend = 0;
@@ -425,6 +442,7 @@ namespace TorreVik
         /// </summary>
         public void UpdateRemainingMeal(MealStatus.TypeMeal typeMeal, int toIncrement)
         {
+            // Edita el int de los remaining y le da la funcionalidad despueses de containerFood el setactive
             switch(typeMeal)
             {
                 case (MealStatus.TypeMeal.Bread):
@@ -492,8 +510,10 @@ namespace TorreVik
         /// Records the click in typesToOrder, then updates the pending pack counts and the coin
         /// total.
         /// </summary>
+        // Show in order food the amount of types to add for win more money tha you spend
         public void OrderMealButtonOnClick(MealStatus.TypeMeal type, bool _toAdd, Button _btn)
         {
+            // selecciona lo que sea seguin el btn seleccionado y el true o false del aadir o no. Tambin actualiza el precio con el campito abajo izquierda
             if(_toAdd)
                 typesToOrder.Add(type);
             else
@@ -698,6 +718,7 @@ namespace TorreVik
         /// </summary>
         public void ResetMealsToAdd()
         {
+            // reset de todo a 0
             breadToAddTMP.text = string.Format("{0}", 0);
             breadToAdd = 0;
             burguerToAddTMP.text = string.Format("{0}", 0);
@@ -716,8 +737,10 @@ namespace TorreVik
         /// Old listeners are removed first, so opening the panel again does not stack extra
         /// callbacks.
         /// </summary>
+        // paneles abajo
         public void ShowAlertPanelToCloseAnswer(string _text)
         {
+            // Mostramos el alert panel
             alertTMP.text = _text;
             alertPanel.SetActive(true);
             
@@ -742,6 +765,7 @@ namespace TorreVik
         
         public void CloseAlertPanel()
         {
+            // Lo desactivamos
             alertTMP.text = string.Empty;
             alertPanel.SetActive(false);
         }

@@ -14,6 +14,8 @@ namespace TorreVik
     /// Static catalogue of ingredient prefabs, finished-dish prefabs, crate sprite lists and
     /// recipes. Awake copies the inspector fields into statics so the static methods can reach them
     /// without an instance, so Awake must run before any of those methods is called.
+    /// Holds every prefab and sprite the kitchen uses. The public instance fields are filled in the
+    /// Inspector, while the static copies are what the rest of the game reads.
     /// </summary>
     public class Resources : MonoBehaviour
     {
@@ -51,6 +53,8 @@ namespace TorreVik
         /// <summary>
         /// The pending order pool. GetRecipeEnded fills it from the level mix and removes one entry
         /// per call.
+        /// recipesToDo is replaced with a fresh list on each ConfigLoader.LoadConfig call.
+        /// LoadConfig only ever reads levels 1 to 9.
         /// </summary>
         public static List<Recipe> recipesToDo = new List<Recipe>();
         public static List<Recipe> recipesLevel1 = new List<Recipe>();
@@ -414,6 +418,8 @@ namespace TorreVik
         /// _crate is ignored for Burguer and Bread, which each have a single list. The other
         /// ingredients pick a list by crate index 2–5, and any other index falls back to the crate
         /// 3 list. A type not listed returns the burger list.
+        /// The stored static list itself is returned, so a caller that edits it changes it for
+        /// everyone.
         /// </summary>
         public static List<Sprite> GetSpriteListCrate(int _crate, TypeMeal _type)
         {
@@ -842,6 +848,7 @@ namespace TorreVik
 
         //CRATES STATICS
         [Header("Sprite Lists MealPosts Statics")]
+        // Sprites de las cajas de la comida
         public static List<Sprite> crate1Burguer;
         public static List<Sprite> crate2Bread;
 

@@ -83,6 +83,7 @@ namespace TorreVik
             }
         }
 
+        // Getters y Setters
         public bool IsOccuped()
         {
             return occuped;
@@ -98,6 +99,7 @@ namespace TorreVik
             this.burguerMaker = bm;
         }
 
+        // Controles
         /// <summary>
         /// One tap on the current spot. Taps beyond the limit are ignored, so a finished cut cannot
         /// run twice.

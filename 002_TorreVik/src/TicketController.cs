@@ -54,7 +54,7 @@ namespace TorreVik
         {
             // Levels 1–11 map directly. Any other value, including 0 or above 11, falls back to
             // level11.
-            switch (GameController.levelLoaded)
+            switch (ConfigLoader.levelLoaded)
             {
                 case 1:
                     levelTicket = LevelTicket.level1;

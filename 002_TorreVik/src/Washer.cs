@@ -11,8 +11,8 @@ namespace TorreVik
     {
         public WasherDragging washerDragging;
         public BurguerMaker burguerMaker;
-        public List<Sprite> sprites;
-        public SpriteRenderer image;
+        public List<Sprite> sprites;    // Sprites de las 4 barras de capacidad de platos sucios
+        public SpriteRenderer image;   // Imagende la pila de platos sucios
         /// <summary>
         /// Also used as an index into sprites, so sprites needs one entry for every count from zero
         /// up to the largest stack.

@@ -30,6 +30,7 @@ namespace TorreVik
         GameObject dirtyDish;
         bool isOnWashZone;
 
+        // Getters y Setters
         public void SetOnWashZone(bool isOnZone)
         {
             isOnWashZone = isOnZone;
@@ -61,6 +62,7 @@ namespace TorreVik
         }
 
 
+        // Acciones sobre botones
         /// <summary>
         /// Starting a drag only works when there is a dish to wash.
         /// </summary>

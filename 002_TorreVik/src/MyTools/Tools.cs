@@ -30,6 +30,7 @@ namespace MyTools {
 
 
         /// <summary>
+        /// Turns a string into a list of digits. DigitosAString does the reverse.
         /// Keeps only digit characters, in their order. For example "a1b23" gives [1, 2, 3], and a
         /// string with no digits gives an empty list.
         /// </summary>
