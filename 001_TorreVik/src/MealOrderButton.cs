@@ -20,5 +20,28 @@ public class MealOrderButton : MonoBehaviour
     public SpriteRenderer crossSpr;
     public void ConfigButton(){
         // Metodo para configurar el boton
+        bool canOrder = GetComponent<Button>().interactable;
+        nameTMP.text = typeMeal.ToString();
+        packTMP.text = "x" + UnitsPerPack();
+        // Listeners are replaced, so configuring again never doubles a click.
+        buttonIncrement.onClick.RemoveAllListeners();
+        buttonIncrement.onClick.AddListener(() => orderTab.OrderMealButtonOnClick(typeMeal, true, buttonIncrement));
+        buttonDecrement.onClick.RemoveAllListeners();
+        buttonDecrement.onClick.AddListener(() => orderTab.OrderMealButtonOnClick(typeMeal, false, buttonDecrement));
+        buttonIncrement.interactable = canOrder;
+        buttonDecrement.interactable = canOrder;
+        crossSpr.enabled = !canOrder;
+    }
+
+    int UnitsPerPack(){
+        switch (typeMeal){
+            case MealStatus.TypeMeal.Bread: return OrderTab.BREAD_UNITS_X_PACK;
+            case MealStatus.TypeMeal.Burguer: return OrderTab.BURGUER_UNITS_X_PACK;
+            case MealStatus.TypeMeal.Tomato: return OrderTab.TOMATO_UNITS_X_PACK;
+            case MealStatus.TypeMeal.Cheese: return OrderTab.CHEESE_UNITS_X_PACK;
+            case MealStatus.TypeMeal.Letuce: return OrderTab.LETUCE_UNITS_X_PACK;
+            case MealStatus.TypeMeal.Onion: return OrderTab.ONION_UNITS_X_PACK;
+            default: return 0;
+        }
     }
 }}

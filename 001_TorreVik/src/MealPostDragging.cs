@@ -10,9 +10,13 @@ namespace TorreVik
     /// </summary>
     public class MealPostDragging : MonoBehaviour, IPointerUpHandler, IPointerDownHandler, IDragHandler, IBeginDragHandler, IEndDragHandler
     {
+        private GameObject mealInstantiated;
+        private bool isDragging;
+
         public void SetMealInstantiaded(GameObject _meal)
         {
             // Cuelga el Meal en el componente
+            mealInstantiated = _meal;
         }
 
         /// <summary>
@@ -25,11 +29,22 @@ namespace TorreVik
             //  -> Si llega a coincidir con un trash, tamao de escala morph + sonido
             // en caso de no coincidir, logica de el que siempre hay que volver 
             // * en el caso de llegar a ser absorbido por un trash, se ocultar en la posicion de trash y se volvera a la posicion en null, esto para cuando cojas la comida sea de instantiate del componente de cada prefab de comida dependiendo de cual sea
+            // The meal's own DragControl decides where it goes: stove, dish, board, trash or back.
+            if (mealInstantiated != null)
+                mealInstantiated.GetComponent<DragControl>().OnPointerUp(eventData);
+            isDragging = false;
+            mealInstantiated = null;
         }
 
         public void OnDrag(PointerEventData eventData)
         {
             //Igual que el primero cuando inicializabas su movimientos localPositions
+            if (isDragging && mealInstantiated != null)
+            {
+                Vector3 mousePos = Input.mousePosition;
+                mousePos.z = Camera.main.nearClipPlane + 1f;
+                mealInstantiated.transform.position = Camera.main.ScreenToWorldPoint(mousePos);
+            }
         }
 
         public void OnBeginDrag(PointerEventData eventData)
@@ -48,6 +63,11 @@ namespace TorreVik
         /// </summary>
         public void OnPointerDown(PointerEventData eventData){
             // Igual que el primero, importarte el realparent y dragginparent
+            // MakeNewMeal saves the crate as real parent, then moves the meal under the dragging
+            // parent; with no stock left no meal is made.
+            mealInstantiated = null;
+            GetComponent<MealPost>().GetMeal();
+            isDragging = mealInstantiated != null;
         }
     }
 }
