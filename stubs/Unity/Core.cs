@@ -10,10 +10,10 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime { get; private set; }
-        public static float unscaledDeltaTime { get; private set; }
-        public static float time { get; private set; }
-        public static float unscaledTime { get; private set; }
         public static float timeScale { get; set; } = 1f;
+        internal static float unscaledDeltaTime { get; private set; }
+        internal static float time { get; private set; }
+        internal static float unscaledTime { get; private set; }
 
         internal static void Advance(float dt)
         {
@@ -79,7 +79,6 @@ namespace UnityEngine
     public class SpriteRenderer : Behaviour
     {
         public Sprite sprite { get; set; }
-        public Color color { get; set; } = Color.white;
     }
 
     public class TextAsset : Object

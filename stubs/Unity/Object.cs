@@ -30,8 +30,6 @@ namespace UnityEngine
 
         public override int GetHashCode() => base.GetHashCode();
 
-        public override string ToString() => name;
-
         /// <summary>A deep copy of the hierarchy; references inside it point at the copies.</summary>
         public static T Instantiate<T>(T original) where T : Object => Engine.Instantiate(original);
 
@@ -158,8 +156,6 @@ namespace UnityEngine
 
         /// <summary>Runs the routine up to its first yield now, the rest with the frames.</summary>
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
-
-        public void StopAllCoroutines() => Engine.StopCoroutines(this);
 
         /// <summary>Calls the named method after the given seconds of scaled time.</summary>
         public void Invoke(string methodName, float time) => Engine.AddInvoke(this, methodName, time);

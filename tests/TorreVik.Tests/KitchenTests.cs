@@ -207,12 +207,11 @@ namespace TorreVik.Tests
         public void DirtyDishDraggedThroughTheWashZoneLongEnoughComesBackClean()
         {
             using var g = new Game(1);
-            g.ToKitchen(Bread);
+            g.ToKitchen();
             g.p.Drag("cleanDishes", "dish1");
-            g.p.Drag("post2", "dish1");
-            g.p.Drag("breadEnded", "trash");
-            g.p.Wait(1);
+            g.k.burguerMaker.dishes[0].ResetListMealOnDish();
             Assert.Equal("cleanDishes_3", g.Sprite("cleanDishes"));
+            Assert.Equal("dirtyDishes_1", g.Sprite("washer"));
 
             g.p.Drag("washer", "washZone", 0.5f);
             Assert.Equal("dirtyDishes_1", g.Sprite("washer"));
