@@ -40,8 +40,8 @@ namespace UnityEngine
         static List<Collider2D> Active()
         {
             var found = new List<Collider2D>();
-            foreach (GameObject go in Engine.objects)
-                if (!go.destroyed && !go.isAsset && go.activeInHierarchy)
+            foreach (GameObject go in Engine.Live())
+                if (go.activeInHierarchy)
                     foreach (Component c in go.components)
                         if (c is Collider2D col && col.enabled && !col.destroyed) found.Add(col);
             return found;
