@@ -37,22 +37,28 @@ namespace TorreVik.Example
 
         GameObject Need(string name) => Find(name) ?? throw new ArgumentException("no active object named " + name);
 
-        /// <summary>Press and release: a button's click while it is interactable, else the pointer handlers.</summary>
-        public void Tap(string name)
+        /// <summary>
+        /// Press and release: a button's click while it is interactable, else the pointer handlers.
+        /// A button whose image is switched off is not hit, as Unity's raycaster sees it: the tap
+        /// reaches nothing and the answer is false.
+        /// </summary>
+        public bool Tap(string name)
         {
             GameObject go = Need(name);
             Host.SetMousePosition(go.transform.position);
             Host.PressMouseButton(0);
             Button button = go.GetComponent<Button>();
-            if (button != null && button.interactable)
-                button.onClick.Invoke();
-            else
+            bool shown = button == null || button.image == null || button.image.enabled;
+            if (shown && button != null && button.interactable)
+                Host.Guard(button.onClick.Invoke);
+            else if (shown)
             {
-                foreach (IPointerDownHandler h in go.GetComponents<IPointerDownHandler>()) h.OnPointerDown(pointer);
+                Hand<IPointerDownHandler>(go, h => h.OnPointerDown(pointer));
                 Host.Run(Host.FrameTime);
-                foreach (IPointerUpHandler h in go.GetComponents<IPointerUpHandler>()) h.OnPointerUp(pointer);
+                Hand<IPointerUpHandler>(go, h => h.OnPointerUp(pointer));
             }
             Host.Run(Host.FrameTime);
+            return shown;
         }
 
         /// <summary>Press on name, move the pointer to target over the given seconds, release.</summary>
@@ -63,19 +69,25 @@ namespace TorreVik.Example
             Vector3 to = Need(target).transform.position;
             Host.SetMousePosition(from);
             Host.PressMouseButton(0);
-            foreach (IPointerDownHandler h in go.GetComponents<IPointerDownHandler>()) h.OnPointerDown(pointer);
+            Hand<IPointerDownHandler>(go, h => h.OnPointerDown(pointer));
             Host.Run(Host.FrameTime);
-            foreach (IBeginDragHandler h in go.GetComponents<IBeginDragHandler>()) h.OnBeginDrag(pointer);
+            Hand<IBeginDragHandler>(go, h => h.OnBeginDrag(pointer));
             int frames = Math.Max(1, (int)Math.Round(seconds / Host.FrameTime));
             for (int i = 1; i <= frames; i++)
             {
                 Host.SetMousePosition(Vector3.LerpUnclamped(from, to, i / (float)frames));
-                foreach (IDragHandler h in go.GetComponents<IDragHandler>()) h.OnDrag(pointer);
+                Hand<IDragHandler>(go, h => h.OnDrag(pointer));
                 Host.Run(Host.FrameTime);
             }
-            foreach (IEndDragHandler h in go.GetComponents<IEndDragHandler>()) h.OnEndDrag(pointer);
-            foreach (IPointerUpHandler h in go.GetComponents<IPointerUpHandler>()) h.OnPointerUp(pointer);
+            Hand<IEndDragHandler>(go, h => h.OnEndDrag(pointer));
+            Hand<IPointerUpHandler>(go, h => h.OnPointerUp(pointer));
             Host.Run(Host.FrameTime);
+        }
+
+        /// <summary>Hands an event to each handler of the object, as the event system does.</summary>
+        static void Hand<T>(GameObject go, Action<T> handle)
+        {
+            foreach (T h in go.GetComponents<T>()) Host.Guard(() => handle(h));
         }
 
         /// <summary>Typing into a text field sets its text.</summary>
@@ -124,7 +136,9 @@ namespace TorreVik.Example
             {
                 switch (words[0])
                 {
-                    case "tap": Tap(words[1]); break;
+                    case "tap":
+                        if (!Tap(words[1])) Console.WriteLine("error: no shown object named " + words[1]);
+                        break;
                     case "drag":
                         string[] rest = words[2].Split(' ', StringSplitOptions.RemoveEmptyEntries);
                         Drag(words[1], rest[0], rest.Length > 1 ? float.Parse(rest[1], CultureInfo.InvariantCulture) : 0.5f);

@@ -53,12 +53,19 @@ namespace TorreVik.Tests
 
         public MealStatus Meal(string name) => p.Find(name).GetComponent<MealStatus>();
 
-        /// <summary>Takes an ingredient from its crate to a board and taps three spots.</summary>
+        /// <summary>Takes an ingredient from its crate to a board and taps the spot shown three times.</summary>
         public void Cut(MealStatus.TypeMeal type, string board = "board1")
         {
             p.Drag(Post(type), board);
-            for (int i = 1; i <= 3; i++) p.Tap(board + ".spot" + i);
+            for (int i = 1; i <= 3; i++) Assert.True(p.Tap(Spot(board, true)));
             p.Wait(0.5f);
+        }
+
+        /// <summary>The first of the board's spots whose image is shown, or is not.</summary>
+        public string Spot(string board, bool shown)
+        {
+            for (int i = 1; ; i++)
+                if (p.Find(board + ".spot" + i).GetComponent<Image>().enabled == shown) return board + ".spot" + i;
         }
 
         /// <summary>Everything the game printed while the action ran.</summary>

@@ -85,11 +85,12 @@ namespace TorreVik.Tests
             MealStatus veg = g.Meal(Lower(extra));
             Assert.Equal("board1_" + whole, g.Sprite("board1.image"));
 
-            g.p.Tap("board1.spot1");
-            g.p.Tap("board1.spot2");
+            g.p.Tap(g.Spot("board1", true));
+            g.p.Tap(g.Spot("board1", true));
+            Assert.False(g.p.Tap(g.Spot("board1", false)));
             Assert.Equal(2 / 3f, g.k.burguerMaker.tableCuts[0].circleProgress.fillAmount, 3);
             Assert.False(veg.IsCutted());
-            g.p.Tap("board1.spot3");
+            g.p.Tap(g.Spot("board1", true));
             g.p.Wait(0.5f);
             Assert.True(veg.IsCutted());
             Assert.Equal(Lower(extra) + "Cut", veg.GetSprite().name);
