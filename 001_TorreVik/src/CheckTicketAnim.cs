@@ -33,7 +33,9 @@ namespace TorreVik
             this.transform.DOScale(1f,1f).SetDelay(0.3f).SetUpdate(true); // Lo aumentamos de golpe, con un delay para que de tiempo a que el cambio de risa se vea
             this.transform.DOShakeScale(0.5f,new Vector3(0.5f,0.5f,0.5f),1, randomnessMode : ShakeRandomnessMode.Harmonic).SetUpdate(true); // animacion de shake alternativa
             this.transform.DOPunchScale(new Vector3(0.1f,0.1f,0.1f),0.5f,1,0.1f); // cambio de escala solo al inicio como conclusin de la animacion
-            // 1.5 s covers the 0.3 s delay plus the 1 s scale tween before the object is hidden.
+            // 1.5 s covers the 0.3 s delay plus the 1 s scale tween before the object is hidden. A
+            // hide still pending from an earlier ticket is cancelled so it can't cut this one short.
+            CancelInvoke(nameof(DesactiveObject));
             Invoke(nameof(DesactiveObject),1.5f);
         }
         void DesactiveObject(){ // Desactiva el obj

@@ -45,13 +45,14 @@ namespace TorreVik
 
         private void CheckActionDishClean(DishClean dishClean){
 
-            // If the chosen dish already has a plate, nothing happens and the dragged plate stays
-            // where it was dropped.
+            // If the chosen dish already has a plate, the dragged plate goes back to the post.
             Dish meal = dishClean.GetDish();
             if(meal){
                 if (!meal.HasDishClean()){
                     meal.ActiveDish(dishClean);
-                } 
+                }else{
+                    dishClean.RemoveCleanDishBadPosition();
+                }
             }else{
                 dishClean.RemoveCleanDishBadPosition();
             }

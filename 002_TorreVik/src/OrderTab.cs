@@ -507,18 +507,19 @@ namespace TorreVik
         }
 
         /// <summary>
-        /// Records the click in typesToOrder, then updates the pending pack counts and the coin
-        /// total.
+        /// Updates the pending pack counts and the coin total, then records in typesToOrder only a
+        /// pack that was really added or taken off.
         /// </summary>
         // Show in order food the amount of types to add for win more money tha you spend
         public void OrderMealButtonOnClick(MealStatus.TypeMeal type, bool _toAdd, Button _btn)
         {
             // selecciona lo que sea seguin el btn seleccionado y el true o false del aadir o no. Tambin actualiza el precio con el campito abajo izquierda
-            if(_toAdd)
-                typesToOrder.Add(type);
-            else
-                typesToOrder.Remove(type);
+            int spent = coinsToSpend;
             UpdateMealToAddTMP(type, _toAdd, _btn);
+            if(coinsToSpend > spent)
+                typesToOrder.Add(type);
+            else if(coinsToSpend < spent)
+                typesToOrder.Remove(type);
         }
 
         /// <summary>

@@ -664,6 +664,7 @@ namespace TorreVik
             gameController = GetComponent<GameController>();
 
             //Load all recipes
+            recipesBackUp.Clear();
             recipesBackUp.AddRange(GetRecipes1Ingredient());
             recipesBackUp.AddRange(GetRecipes2Ingredient());
             recipesBackUp.AddRange(GetRecipes3Ingredient());

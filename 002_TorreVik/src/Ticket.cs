@@ -137,6 +137,9 @@ namespace TorreVik
                 // Waits about one frame per loop. Time only advances while the game timer is not
                 // paused.
                 yield return new WaitForSeconds(0);
+                // A ticket that took a dish during the wait neither counts down nor expires.
+                if (!runningTimer)
+                    break;
                 if (!GameController.pauseTimer)
                 {
                     time += Time.deltaTime;
@@ -171,6 +174,9 @@ namespace TorreVik
         #region Gestion de finalizar comida
         public void EndMeal(MealStatus _meal)
         {
+            // Stop the countdown first, so the ticket takes no other dish and can't expire while
+            // it is being removed.
+            EndTicketTimer();
             bool isCorrect = false;
             // A dish is correct only if it shows the same Sprite object as the recipe image.
             if (_meal.image.sprite == endedMeal.sprite)

@@ -159,6 +159,9 @@ namespace UnityEngine
 
         /// <summary>Calls the named method after the given seconds of scaled time.</summary>
         public void Invoke(string methodName, float time) => Engine.AddInvoke(this, methodName, time);
+
+        /// <summary>Drops this behaviour's pending calls of the named method.</summary>
+        public void CancelInvoke(string methodName) => Engine.CancelInvoke(this, methodName);
     }
 
     [AttributeUsage(AttributeTargets.Field)]

@@ -178,10 +178,13 @@ namespace TorreVik.Tests
             Assert.False(g.k.burguerMaker.dishes[0].HasDishClean());
             Assert.Null(g.p.Find("ticket1"));
 
+            // Delivered with under a second left of its 35 s, the ticket doesn't expire as well.
+            g.p.Wait(35 * (1 - g.p.Find("ticket2").GetComponent<Ticket>().circleTimer.fillAmount) - 1);
             g.p.Drag("breadEnded", "ticket2");
             Assert.Equal("cross", g.Sprite("checkTicket"));
             g.p.Wait(1.5f);
             Assert.Equal("1", g.k.puntuations.incorrectsNumTMP.text);
+            Assert.Equal("0", g.k.puntuations.lostsNumTMP.text);
             Assert.Equal("dirtyDishes_2", g.Sprite("washer"));
         }
 

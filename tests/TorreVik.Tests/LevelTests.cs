@@ -33,6 +33,7 @@ namespace TorreVik.Tests
         public void PacksAreChargedToTheWalletAndAddedToTheStock()
         {
             using var g = new Game(9, coins: 0);
+            int listed = OrderTab.typesToOrder.Count;
             g.p.Tap("finish");
             g.p.Tap("alertConfirm");
             Assert.Equal(5, Wallet.coins);
@@ -47,6 +48,7 @@ namespace TorreVik.Tests
             Vector3 rest = coin.localPosition;
             g.p.Tap("packTomato.plus");
             Assert.Equal("1", g.Text("packTomato.count"));
+            Assert.Equal(listed + 3, OrderTab.typesToOrder.Count);
             Assert.Equal(g.p.Find("packTomato.plus").transform.position.x, coin.position.x, 0.3);
             g.p.Wait(1);
             Assert.Equal(rest, coin.localPosition);
