@@ -32,9 +32,9 @@ namespace TorreVik
 
             if(instantiatedDish != null){        // ESTO COMPRUEBA QUE EXISTA ANTES DE HACER LA SIGUIENTE INSTRUCCIÓN
 
-                DishClean dish;
-                if(dish = instantiatedDish.GetComponent<DishClean>()){
-                    CheckActionDishClean(dish);
+                DishClean dishClean;
+                if(dishClean = instantiatedDish.GetComponent<DishClean>()){
+                    CheckActionDishClean(dishClean);
                     // Cleared after release so a later drag cannot move this plate.
                     isDragging = false;
                     instantiatedDish = null;
@@ -46,10 +46,10 @@ namespace TorreVik
         private void CheckActionDishClean(DishClean dishClean){
 
             // If the chosen dish already has a plate, the dragged plate goes back to the post.
-            Dish meal = dishClean.GetDish();
-            if(meal){
-                if (!meal.HasDishClean()){
-                    meal.ActiveDish(dishClean);
+            Dish dish = dishClean.GetDish();
+            if(dish){
+                if (!dish.HasDishClean()){
+                    dish.ActiveDish(dishClean);
                 }else{
                     dishClean.RemoveCleanDishBadPosition();
                 }

@@ -17,10 +17,7 @@ namespace TorreVik {
 
         // Metodo para comprobar si la respuesta con la que hemos rellenado la siguiente pregunta es correcta.
         public HashSet<KeyValuePair<string, string>> GetCorrectAnswer() {
-            HashSet<KeyValuePair<string, string>> aux = new HashSet<KeyValuePair<string, string>>();
-            // The newly built set is discarded, and the shared static set itself is returned.
-            aux = Ejercicios.palabrasType2;
-            return aux;
+            return Ejercicios.palabrasType2;
         }
         public HashSet<KeyValuePair<string, string>> GetSelectedAnswer() {
             HashSet<KeyValuePair<string, string>> selectedOptions = new HashSet<KeyValuePair<string, string>>();
@@ -48,9 +45,9 @@ namespace TorreVik {
         /// SetEquals ignores order, but both name and text must match for every entry.
         /// </summary>
         public bool IsCorrect() {
-            var aux = GetCorrectAnswer();
-            var auxSelec = GetSelectedAnswer();
-            return aux.SetEquals(auxSelec);
+            var correctAnswer = GetCorrectAnswer();
+            var selectedAnswer = GetSelectedAnswer();
+            return correctAnswer.SetEquals(selectedAnswer);
         }
         #region GETTERS_Y_SETTERS
         //From parent 

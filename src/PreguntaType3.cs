@@ -26,22 +26,22 @@ namespace TorreVik {
         #region GETTERS_Y_SETTERS
         //Check if is correct
         public List<string> GetCorrectAnswer() {
-            List<string> auxEnc = new List<string>();
-            foreach (var aux in Ejercicios.correctasType3) {
-                auxEnc.Add(aux);
+            List<string> correctAnswer = new List<string>();
+            foreach (var word in Ejercicios.correctasType3) {
+                correctAnswer.Add(word);
             }
-            return auxEnc;
+            return correctAnswer;
         }
         // Get The selected answer on the ended of day
         public List<string> GetSelectedAnswer() {
             return new List<string>(listaEncontradasTMP.text.Split(", ", System.StringSplitOptions.RemoveEmptyEntries));
         }
         public bool IsCorrect() {
-            var aux = GetCorrectAnswer();
-            var auxSelec = GetSelectedAnswer();
+            var correctAnswer = GetCorrectAnswer();
+            var selectedAnswer = GetSelectedAnswer();
             // Words found leave correctasType3, so the answer is right once every word still to
             // find is among those found.
-            return aux.TrueForAll(palabra => auxSelec.Contains(palabra));
+            return correctAnswer.TrueForAll(palabra => selectedAnswer.Contains(palabra));
         }
         // From parent
         public TextMeshProUGUI GetTitleTMP() {
@@ -78,10 +78,10 @@ namespace TorreVik {
                 return;
             }
 
-            string aux = palabraActualTMP.text;
+            string currentWord = palabraActualTMP.text;
             // The cap is checked before appending, and one option can add several characters, so
             // the text can still pass 10.
-            if (aux.Length >= 10) {
+            if (currentWord.Length >= 10) {
                 Debug.Log("Error no puede tener mas de 10 caracteres");
                 return;
             }
