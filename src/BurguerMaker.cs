@@ -167,7 +167,7 @@ namespace TorreVik
 
             // The finished burger is built from the dish's whole stack and is given this maker so
             // it can report back.
-            GameObject burguerEnded = Resources.GetMealSprite(_mealList);
+            GameObject burguerEnded = Resources.GetMealEnded(_mealList);
 
             burguerEnded.GetComponent<MealStatus>().SetBurguerMaker(this);
 

@@ -48,15 +48,15 @@ namespace TorreVik
             // No plate spawns when the stack is empty.
             if(numOfCleanDishes <= 0) return;
 
-            GameObject dishCleanDragging = Instantiate(Resources.dishClean);
-            PutDishOnPosition(dishCleanDragging);
+            GameObject newDishClean = Instantiate(Resources.dishClean);
+            PutDishOnPosition(newDishClean);
             
-            dishCleanDragging.transform.SetParent(transform);
-            dishCleanDragging.transform.DOScale(6f,0f );
+            newDishClean.transform.SetParent(transform);
+            newDishClean.transform.DOScale(6f,0f );
 
             // Counts one plate as taken and lights up the dishes that can receive it.
             IncCleanDishes(-1);
-            dishCleanDragging.GetComponent<DishClean>().SetBurguerMaker(burguerMaker);
+            newDishClean.GetComponent<DishClean>().SetBurguerMaker(burguerMaker);
             burguerMaker.ShineAvailabeDishes();
         }
 

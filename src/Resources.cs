@@ -370,25 +370,25 @@ namespace TorreVik
         /// </summary>
         private static List<Recipe> GetRecipesEndedsPerNumIngredients(int numIngredients, int numOfRecipes)
         {
-            List<Recipe> recipePeerLevel = new List<Recipe>();
+            List<Recipe> recipesPerLevel = new List<Recipe>();
             if(numIngredients == 1)
             {
-                recipePeerLevel = GetRecipesEndeds3Ingredients(numOfRecipes);
+                recipesPerLevel = GetRecipesEndeds3Ingredients(numOfRecipes);
             }
             else if(numIngredients == 2)
             {
-                recipePeerLevel = GetRecipesEndeds4Ingredients(numOfRecipes);
+                recipesPerLevel = GetRecipesEndeds4Ingredients(numOfRecipes);
             }
             else if(numIngredients == 3)
             {
-                recipePeerLevel = GetRecipesEndeds5Ingredients(numOfRecipes);
+                recipesPerLevel = GetRecipesEndeds5Ingredients(numOfRecipes);
             }
             else
             {
-                recipePeerLevel = GetRecipesEndeds5Ingredients(numOfRecipes);
+                recipesPerLevel = GetRecipesEndeds5Ingredients(numOfRecipes);
             }
 
-            return recipePeerLevel;
+            return recipesPerLevel;
         }
 
         /// <summary>
@@ -397,7 +397,7 @@ namespace TorreVik
         /// to 5 ingredients in the order loaded in Awake. The result is always a new instance,
         /// never the prefab itself.
         /// </summary>
-        public static GameObject GetMealSprite(List<MealStatus> _mealOnDish)
+        public static GameObject GetMealEnded(List<MealStatus> _mealOnDish)
         {
             foreach(Recipe recipes in recipesBackUp)
             {
