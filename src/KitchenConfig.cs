@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using TorreVik;
 using UnityEngine.UI;
 
 namespace TorreVik
@@ -441,12 +440,12 @@ namespace TorreVik
             }
 
             //Asignacion del total de tipos de comida
-            typeMeals = new List<MealStatus.TypeMeal>(new List<MealStatus.TypeMeal> { gameController.mealPostsList[0].typeMeal,
-                                                                                      gameController.mealPostsList[1].typeMeal,
-                                                                                      gameController.mealPostsList[2].typeMeal,
-                                                                                      gameController.mealPostsList[3].typeMeal,
-                                                                                      gameController.mealPostsList[4].typeMeal,
-                                                                                      gameController.mealPostsList[5].typeMeal});
+            typeMeals = new List<MealStatus.TypeMeal> { gameController.mealPostsList[0].typeMeal,
+                                                        gameController.mealPostsList[1].typeMeal,
+                                                        gameController.mealPostsList[2].typeMeal,
+                                                        gameController.mealPostsList[3].typeMeal,
+                                                        gameController.mealPostsList[4].typeMeal,
+                                                        gameController.mealPostsList[5].typeMeal};
 
         }
 

@@ -230,12 +230,11 @@ namespace TorreVik
         {
             pauseCut = true;
             float timimg = 0.0f;
-            float maxTime = timeToPauseCut;
             cutFX.fillAmount = 0.0f;
-            while (timimg < maxTime)
+            while (timimg < timeToPauseCut)
             {
                 timimg += Time.deltaTime;
-                cutFX.fillAmount = timimg / maxTime;
+                cutFX.fillAmount = timimg / timeToPauseCut;
                 // A zero wait resumes about once per frame, so the fill advances with deltaTime.
                 yield return new WaitForSeconds(0.0f);
             }

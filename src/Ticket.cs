@@ -124,8 +124,7 @@ namespace TorreVik
         void StartTicketTimer()
         {
             // Five seconds per ingredient on top of 30. For example, 3 ingredients give 45 s.
-            int newTime = 30 + (numOfIngredients * 5);
-            maxTime = newTime;
+            maxTime = 30 + (numOfIngredients * 5);
             runningTimer = true;
             time = 0;
             StartCoroutine(TicketTimer());

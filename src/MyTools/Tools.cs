@@ -19,7 +19,7 @@ namespace MyTools {
                 // Splitea [0] => URLBASE , [1] => Query
                 string[] allUrl = URL.Split('?');
 
-                endUrl = URLBase + allUrl[1].ToString();
+                endUrl = URLBase + allUrl[1];
                 ApiController.connected = true;
             }
 
