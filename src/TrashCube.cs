@@ -15,7 +15,7 @@ namespace TorreVik
         {
             if (_mealToRemove != null)
             {
-                _mealToRemove.transform.DOMove(this.transform.position, 0.5f).OnComplete(delegate ()
+                _mealToRemove.transform.DOMove(this.transform.position, 0.5f).OnComplete(() =>
                 {
                     // The dish and board references are cleared before the object is destroyed so
                     // they don't keep pointing at it.
